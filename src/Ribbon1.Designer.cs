@@ -517,4 +517,12 @@ namespace talnovik
         internal Microsoft.Office.Tools.Ribbon.RibbonButton button_notice;
         internal Microsoft.Office.Tools.Ribbon.RibbonButton button_message;
     }
+
+    partial class ThisRibbonCollection
+    {
+        internal Ribbon1 Ribbon1
+        {
+            get { return this.GetRibbon<Ribbon1>(); }
+        }
+    }
 }

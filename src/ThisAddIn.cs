@@ -331,6 +331,27 @@ namespace talnovik
                 customTaskPanesVisible.Add(document, myCustomTaskPane.Visible);
             }
         }
+        private void ThisAddIn_Startup(object sender, System.EventArgs e)
+        {
+            applicationStartupPath = System.Windows.Forms.Application.StartupPath;
+            if (this.Application.Name.Contains("WPS"))
+            {
+                officeType = "wps";
+            }
+            FormSize();
+            this.Application.NewPresentation += new EApplication_NewPresentationEventHandler(Application_NewPresentation);
+            this.Application.PresentationOpen += new EApplication_PresentationOpenEventHandler(Application_PresentationOpen);
+            if (officeType == "ppt")
+            {
+                this.Application.WindowActivate += new EApplication_WindowActivateEventHandler(Application_WindowActivate);
+                this.Application.WindowDeactivate += new EApplication_WindowDeactivateEventHandler(Application_WindowDeactivate);
+            }
+            else
+            {
+                this.Application.WindowActivate += new EApplication_WindowActivateEventHandler(Application_WindowActivate_WPS);
+                Globals.Ribbons.Ribbon1.WPS();
+            }
+        }
         private void ThisAddIn_Shutdown(object sender, System.EventArgs e)
         {
         }
