@@ -26,7 +26,7 @@ namespace talnovik
             // 
             // label1
             // 
-            this.label1.Location = new Point(0, 0);
+            this.label1.Dock = DockStyle.Top;
             this.label1.Name = "label1";
             this.label1.Size = new Size(150, 24);
             this.label1.Text = "正在加载……";
@@ -39,8 +39,8 @@ namespace talnovik
             // 
             // UserControl1
             // 
-            this.Controls.Add(this.label1);
             this.Controls.Add(this.webView21);
+            this.Controls.Add(this.label1);
             this.Name = "UserControl1";
             this.ResumeLayout(false);
         }

@@ -28,10 +28,12 @@ namespace PowerPointHost
         private readonly PowerPoint.Application application;
         private readonly Factory factory;
         private readonly AddInBase addIn;
-        private readonly FlowLayoutPanel ribbonPanel = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 110, WrapContents = false, AutoScroll = true };
+        private readonly FlowLayoutPanel ribbonPanel = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 120, WrapContents = false, AutoScroll = true };
         private readonly Panel paneArea = new Panel { Dock = DockStyle.Right, AutoSize = true };
         private readonly TextBox slideView = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
         private readonly Dictionary<string, Action<string[]>> commands;
+        private readonly AutoResetEvent ready = new AutoResetEvent(false);
+        private volatile bool pending;
 
         [STAThread]
         public static void Main(string[] args)
@@ -44,7 +46,7 @@ namespace PowerPointHost
         public Host(string name, IEnumerable<string> decks)
         {
             Text = "PowerPoint";
-            WindowState = FormWindowState.Maximized;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             Controls.Add(slideView);
             Controls.Add(paneArea);
             Controls.Add(ribbonPanel);
@@ -89,6 +91,14 @@ namespace PowerPointHost
                 application.Open(ReadDeck(deck), false);
             }
             Render();
+            System.Windows.Forms.Application.Idle += (s, e) =>
+            {
+                if (pending)
+                {
+                    pending = false;
+                    ready.Set();
+                }
+            };
             Shown += (s, e) => new Thread(ReadCommands) { IsBackground = true }.Start();
         }
 
@@ -97,6 +107,10 @@ namespace PowerPointHost
             return serviceType == typeof(PowerPoint.Application) ? application : null;
         }
 
+        /// <summary>
+        /// Hands each line to the UI thread and reads the next once that thread is idle again: the
+        /// command has ended, or it waits in a modal dialog's message loop.
+        /// </summary>
         private void ReadCommands()
         {
             string line;
@@ -104,11 +118,18 @@ namespace PowerPointHost
             {
                 string command = line;
                 BeginInvoke(new Action(() => Run(command)));
+                ready.WaitOne();
             }
             BeginInvoke(new Action(Quit));
         }
 
         private void Run(string line)
+        {
+            pending = true;
+            RunCommand(line);
+        }
+
+        private void RunCommand(string line)
         {
             List<string> words = Split(line);
             if (words.Count == 0)
@@ -319,6 +340,10 @@ namespace PowerPointHost
             foreach (Form form in System.Windows.Forms.Application.OpenForms)
             {
                 Console.WriteLine(form.GetType().Name + " | " + form.Text);
+                foreach (TextBox box in Descendants(form).OfType<TextBox>().Where(b => b.ReadOnly && b != slideView))
+                {
+                    Console.WriteLine("  " + box.Text.Replace("\r\n", "\\n"));
+                }
             }
         }
 
@@ -334,7 +359,7 @@ namespace PowerPointHost
                 ribbonPanel.Controls.Add(new Label { Text = tab.Label, AutoSize = true, Font = new Font(Font, FontStyle.Bold) });
                 foreach (RibbonGroup group in tab.Groups.Where(g => g.Visible))
                 {
-                    var box = new FlowLayoutPanel { AutoSize = true, BorderStyle = BorderStyle.FixedSingle, FlowDirection = FlowDirection.TopDown, Height = 100 };
+                    var box = new FlowLayoutPanel { AutoSize = true, BorderStyle = BorderStyle.FixedSingle, WrapContents = false };
                     foreach (RibbonControl control in group.Items.Where(c => c.Visible))
                     {
                         box.Controls.Add(RibbonView(control));
@@ -357,6 +382,7 @@ namespace PowerPointHost
                 paneArea.Controls.Add(frame);
             }
             slideView.Text = application.ActiveWindow == null ? "" : SlidesText().Replace("\n", Environment.NewLine);
+            slideView.Select(0, 0);
         }
 
         private Control RibbonView(RibbonControl control)
@@ -372,14 +398,14 @@ namespace PowerPointHost
             };
             if (control is RibbonButton ribbonButton)
             {
-                button.Click += (s, e) => Run("click " + ribbonButton.Name);
+                button.Click += (s, e) => RunCommand("click " + ribbonButton.Name);
             }
             else if (control is RibbonMenu menu)
             {
                 var items = new ContextMenuStrip();
                 foreach (RibbonButton item in menu.Items.OfType<RibbonButton>().Where(i => i.Visible))
                 {
-                    items.Items.Add(item.Label, item.Image, (s, e) => Run("click " + item.Name));
+                    items.Items.Add(item.Label, item.Image, (s, e) => RunCommand("click " + item.Name));
                 }
                 button.Click += (s, e) => items.Show(button, 0, button.Height);
             }
