@@ -73,11 +73,6 @@ namespace Microsoft.Web.WebView2.Core
 
         internal Dictionary<string, object> HostObjects { get; } = new Dictionary<string, object>();
 
-        public void Navigate(string uri)
-        {
-            view.Source = new Uri(uri);
-        }
-
         public void PostWebMessageAsJson(string webMessageAsJson)
         {
             Console.WriteLine("post " + view.Owner + ": " + webMessageAsJson);
