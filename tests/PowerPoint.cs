@@ -44,9 +44,14 @@ namespace talnovik.Tests
                         input.WriteLine(command);
                     }
                 }
-                string output = host.StandardOutput.ReadToEnd();
-                Assert.True(host.WaitForExit(60000), "the host did not end");
-                return output.Replace("\r\n", "\n");
+                var output = host.StandardOutput.ReadToEndAsync();
+                if (!output.Wait(60000))
+                {
+                    host.Kill();
+                    string text = output.Result;
+                    Assert.Fail("the host did not end; it printed:\n" + text.Substring(0, Math.Min(text.Length, 3000)) + "\n...\n" + text.Substring(Math.Max(0, text.Length - 3000)));
+                }
+                return output.Result.Replace("\r\n", "\n");
             }
         }
 
