@@ -4,6 +4,9 @@ using System.IO;
 using System.Text;
 using Xunit;
 
+// One host at a time: Xvfb now and then refuses a display connection made while others are made.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace talnovik.Tests
 {
     /// <summary>
