@@ -372,7 +372,7 @@ namespace PowerPointHost
                 frame.Controls.Remove(frame.Controls.OfType<UserControl>().FirstOrDefault());
                 frame.Dispose();
             }
-            foreach (CustomTaskPane pane in factory.TaskPanes?.Where(p => p.Visible && !p.Control.IsDisposed).Intersect(ActivePanes()) ?? new CustomTaskPane[0])
+            foreach (CustomTaskPane pane in ActivePanes().Where(p => p.Visible))
             {
                 var frame = new Panel { Dock = DockStyle.Right, Width = pane.Width, BorderStyle = BorderStyle.FixedSingle };
                 pane.Control.Location = new Point(0, 22);
