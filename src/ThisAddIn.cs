@@ -166,12 +166,15 @@ namespace talnovik
         public void ResartCustomTaskPane()
         {
             // A pane's title is given only when it is added, so a changed AddinName means building
-            // a new pane. Both maps are reset, and only the presentation active now gets a pane
-            // here; others get one on their next activation.
+            // a new pane. Every presentation's pane is removed and both maps are reset, and only
+            // the presentation active now gets a pane here; others get one on their next activation.
             if (myCustomTaskPane.Title != AddinName)
             {
-                this.CustomTaskPanes.Remove(myCustomTaskPane);
-                myCustomTaskPane.Dispose();
+                foreach (CustomTaskPane pane in new List<CustomTaskPane>(this.CustomTaskPanes))
+                {
+                    this.CustomTaskPanes.Remove(pane);
+                    pane.Dispose();
+                }
                 this.customTaskPanes = new Dictionary<Microsoft.Office.Interop.PowerPoint.Presentation, CustomTaskPane>();
                 this.userControls = new Dictionary<Microsoft.Office.Interop.PowerPoint.Presentation, UserControl1>();
                 if (officeType == "wps")
@@ -277,7 +280,7 @@ namespace talnovik
             // reuse one pane for every presentation.
             if (myCustomTaskPane == null)
             {
-                NewCustomTaskPane();
+                NewWPSCustomTaskPane();
             }
         }
 
@@ -870,14 +873,13 @@ namespace talnovik
         {
             try
             {
-                // Failures here are swallowed without being logged.
                 var message = new MessageAsJson { Message = "SetAdvancedProofreading", Index = index };
                 var json = JsonConvert.SerializeObject(message);
                 userControl1.webView21.CoreWebView2.PostWebMessageAsJson(json);
             }
             catch (Exception e)
             {
-
+                talnovik.LogHelper.WriteLog(e.Message + "\n" + e.StackTrace);
             }
         }
         //改变校对方式
@@ -889,12 +891,12 @@ namespace talnovik
                 var json = JsonConvert.SerializeObject(message);
                 userControl1.webView21.CoreWebView2.PostWebMessageAsJson(json);
                 // The pane is posted to first and the settings window second, so the pane still
-                // receives the mode when setting is null and this second call throws.
+                // receives the mode when setting is null and this second call throws and is logged.
                 setting.webView21.CoreWebView2.PostWebMessageAsJson(json);
             }
             catch (Exception e)
             {
-
+                talnovik.LogHelper.WriteLog(e.Message + "\n" + e.StackTrace);
             }
         }
         public void ViewOn()

@@ -108,10 +108,12 @@ namespace talnovik.Tests
         [Fact]
         public void SetRibbon_RelabelsAndRebuildsThePane()
         {
-            string output = Run(DeckFile(), "click button_viewOn", SetRibbon("新校对"), "panes", "ribbon");
-            InOrder(output, "page UserControl1", "page UserControl1", "新校对 | True |", "tab1 | 新校对 | True", "button_check | L_button_check |",
-                "button_highSpeed | L_button_highSpeed | False | True | yes | L_highspeedTip61000\\nL_highspeedTip7");
-            Assert.Single(Regex.Matches(output, @"\| window 1").Cast<Match>());
+            string output = Run(DeckFile(), "open " + DeckFile(), "activate 1", "click button_viewOn", SetRibbon("新校对"), "panes", "ribbon", "activate 2", "panes");
+            string width = Regex.Match(output, @"新校对 \| True \| (\d+) \| window 1").Groups[1].Value;
+            InOrder(output, "page UserControl1", "page UserControl1", "page UserControl1", "= (void)\n新校对 | True | " + width + " | window 1\ntab1 | 新校对 | True",
+                "button_check | L_button_check |", "button_highSpeed | L_button_highSpeed | False | True | yes | L_highspeedTip61000\\nL_highspeedTip7",
+                "新校对 | True | " + width + " | window 1\n新校对 | False | " + width + " | window 2\n");
+            Assert.DoesNotContain("爱校对PPT | ", output);
         }
 
         [Fact]
@@ -175,7 +177,7 @@ namespace talnovik.Tests
         {
             string log = Path.Combine(Folder, "log", DateTime.Now.ToString("yyyy-MM-dd") + ".log");
             long before = File.Exists(log) ? new FileInfo(log).Length : 0;
-            string output = Run("", "addin WeChat", "new", "call SetRibbon '{\"tab1\":\"x\"}'", "click button_check");
+            string output = Run("", "addin WeChat", "addin SetAdvancedProofreading 1", "new", "call SetRibbon '{\"tab1\":\"x\"}'", "click button_check");
             string written;
             using (var reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
             {
@@ -183,6 +185,7 @@ namespace talnovik.Tests
                 written = reader.ReadToEnd();
             }
             Assert.Contains("talnovik.ThisAddIn.WeChat", written);
+            Assert.Contains("talnovik.ThisAddIn.SetAdvancedProofreading", written);
             Assert.Contains("talnovik.ThisAddIn.GetRibbon", written);
             Assert.Contains(Post("UserControl1", "check"), output);
         }
