@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Text;
 using Xunit;
 
@@ -18,6 +19,12 @@ namespace talnovik.Tests
         /// <summary>Slide 1: a text box, a table, an autoshape; slide 2: a chart, a group, a SmartArt.</summary>
         public const string Deck = "[[{\"text\":\"Hello wrold, Wrold wrold\"},{\"table\":[[\"a\",\"b\"],[\"c\",\"wrold\"]]},{\"shape\":\"auto text\"}]," +
             "[{\"chart\":\"Sales\"},{\"group\":[\"item one\",\"item wrold\"]},{\"smartart\":[\"node A\",\"node wrold\"]}]]";
+
+        /// <summary>Xvfb resets when its last client leaves and refuses connections meanwhile, so the tests hold one open.</summary>
+        private static readonly IntPtr Display = XOpenDisplay(null);
+
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XOpenDisplay(string name);
 
         public static readonly string Folder = Path.GetDirectoryName(new Uri(typeof(PowerPoint).Assembly.CodeBase).LocalPath);
 
