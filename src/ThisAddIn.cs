@@ -190,8 +190,8 @@ namespace talnovik
             // example, a 3960-pixel-wide screen gives x = 2, taking MinWidth from 465 to 930.
             if (Screen.PrimaryScreen.Bounds.Width != 1980)
             {
-                float x = (float)Screen.PrimaryScreen.Bounds.Width / (float)1980;
-                MinWidth = (int)((float)MinWidth * x);
+                float x = (float)Screen.PrimaryScreen.Bounds.Width / 1980;
+                MinWidth = (int)(MinWidth * x);
             }
         }
         private void OnHostControlSizeChanged(object sender, EventArgs e)
