@@ -96,13 +96,13 @@ namespace talnovik
         public void SetZoom(double width, double height)
         {
             // Scaling is relative to a 1980 x 1080 reference, and the zoom is the geometric mean
-            // of the two ratios. For example, 1920 x 1080 gives dd ≈ 0.970 and hh = 1, so the zoom
-            // is ≈ 0.985.
-            var dd = width / 1980;
-            var hh = height / 1080;
+            // of the two ratios. For example, 1920 x 1080 gives widthRatio ≈ 0.970 and heightRatio = 1,
+            // so the zoom is ≈ 0.985.
+            var widthRatio = width / 1980;
+            var heightRatio = height / 1080;
 
 
-            userControl1.webView21.ZoomFactor = Math.Sqrt(dd * hh);
+            userControl1.webView21.ZoomFactor = Math.Sqrt(widthRatio * heightRatio);
         }
         public void GetRibbon()
         {
