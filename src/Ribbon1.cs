@@ -158,8 +158,7 @@ namespace talnovik
             // characters and the ellipsis, and the full name goes into the SuperTip.
             if (name.Length > 10)
             {
-                string names = name.Substring(0, 9) + "…";
-                this.button_dicName.Label = names;
+                this.button_dicName.Label = name.Substring(0, 9) + "…";
                 this.button_dicName.SuperTip = name;
             }
             else
@@ -180,8 +179,7 @@ namespace talnovik
             // characters plus "…", and the full name is kept in the SuperTip.
             if (name.Length > 10)
             {
-                string names = name.Substring(0, 9) + "…";
-                this.button_teamName.Label = names;
+                this.button_teamName.Label = name.Substring(0, 9) + "…";
                 this.button_teamName.SuperTip = name;
             }
             else
